@@ -76,8 +76,9 @@ namespace HMapSkNET.Tests
                 Assert.Equal(40, bmp.GetPixel(20, 34).R);
                 Assert.Equal(40, bmp.GetPixel(180, 34).R);
                 Assert.Equal(170, bmp.GetPixel(32, 34).R);
-                Assert.Contains(Enumerable.Range(0, 40).SelectMany(x => Enumerable.Range(0, 14).Select(y => bmp.GetPixel(x, y))), c => c.B > 100 && c.R < 60);
-                Assert.Contains(Enumerable.Range(160, 40).SelectMany(x => Enumerable.Range(0, 14).Select(y => bmp.GetPixel(x, y))), c => c.B > 100 && c.R < 60);
+                // Dark blue text in the top row: "Achse: 1" at the left, the limit at the right.
+                foreach (var left in new[] { 0, 160 })
+                    Assert.Contains(Enumerable.Range(left, 40).SelectMany(x => Enumerable.Range(0, 14).Select(y => bmp.GetPixel(x, y))), c => c.B > 100 && c.R < 60);
             }
             uc.LWDegree = 90;
             using (var bmp = Draw(uc))
