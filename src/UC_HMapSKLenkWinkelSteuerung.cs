@@ -229,7 +229,7 @@ namespace TORTERIO.HMapSkNET
                 {
                     e.Graphics.FillRectangle(System.Drawing.Brushes.Yellow, new System.Drawing.Rectangle(0, PIC_Achse.Top, Width, PIC_Achse.Height));
                 }
-                e.Graphics.DrawImage(My.Resources.Resources.HMapSkNET_Achse32x32.ToBitmap(), PIC_Achse.Location.X, PIC_Achse.Location.Y, PIC_Achse.Width, PIC_Achse.Height);
+                e.Graphics.DrawImage(PIC_Achse.Image, PIC_Achse.Location.X, PIC_Achse.Location.Y, PIC_Achse.Width, PIC_Achse.Height);
 
                 if (pFirstCall)
                 {
@@ -249,7 +249,7 @@ namespace TORTERIO.HMapSkNET
                 // Left wheel, hub at the left edge of the axle picture.
                 e.Graphics.TranslateTransform((int)Math.Round(-ptAufp[0] + PIC_Achse.Location.X), (int)Math.Round(pRadImgSize.Height / 2.0 - ptAufp[1] + PIC_Achse.Location.Y));
                 e.Graphics.RotateTransform((float)LWDegree);
-                e.Graphics.DrawImage(My.Resources.Resources.rad01_14x32, 0, 0);
+                using (var rad = My.Resources.Resources.rad01_14x32) e.Graphics.DrawImage(rad, 0, 0);
                 // The transform is cleared so that the second wheel and the text use plain control
                 // coordinates.
                 e.Graphics.ResetTransform();
@@ -257,7 +257,7 @@ namespace TORTERIO.HMapSkNET
                 // Right wheel, the same offset moved across by the axle picture's width.
                 e.Graphics.TranslateTransform((int)Math.Round(-ptAufp[0] + PIC_Achse.Location.X + PIC_Achse.Width), (int)Math.Round(pRadImgSize.Height / 2.0 - ptAufp[1] + PIC_Achse.Location.Y));
                 e.Graphics.RotateTransform((float)LWDegree);
-                e.Graphics.DrawImage(My.Resources.Resources.rad01_14x32, 0, 0);
+                using (var rad = My.Resources.Resources.rad01_14x32) e.Graphics.DrawImage(rad, 0, 0);
                 e.Graphics.ResetTransform();
 
                 if (pAchsNr > 0)
