@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 
 namespace TORTERIO.HMapSkNET
 {
@@ -187,7 +186,7 @@ namespace TORTERIO.HMapSkNET
             {
                 // Travel time is distance over speed, for example 12 m at 4 m/s gives 3 s. It is 0
                 // unless both values are positive, which also avoids dividing by zero.
-                return Conversions.ToDouble(Interaction.IIf(SpurPos > 0 & pSpeedMS > 0, SpurPos / pSpeedMS, 0));
+                return SpurPos > 0 && pSpeedMS > 0 ? SpurPos / pSpeedMS : 0;
             }
         }
 
@@ -204,7 +203,7 @@ namespace TORTERIO.HMapSkNET
                     sLZ = "(" + Strings.Format(SpurPosSEC, "#0.0") + "s)";
                 // The value in brackets is position divided by segment length, for example 12 / 5
                 // = 2.4, shown as "2". It shows 0 while no segment length is set.
-                TXT_LenkWinkel.Text = Strings.Format(SpurPos, "0.00") + "m (" + Strings.Format(Conversion.Val(Interaction.IIf(pSpurSegDist > 0, pSpurPos / pSpurSegDist, 0)), "0") + "): " + Strings.Format(LWDegree, "0.00") + "°/" + Strings.Format(LwGroupMaxDegree, "0.00") + "°" + sLZ;
+                TXT_LenkWinkel.Text = Strings.Format(SpurPos, "0.00") + "m (" + Strings.Format(pSpurSegDist > 0 ? pSpurPos / pSpurSegDist : 0, "0") + "): " + Strings.Format(LWDegree, "0.00") + "°/" + Strings.Format(LwGroupMaxDegree, "0.00") + "°" + sLZ;
             }
             else
             {
