@@ -239,11 +239,10 @@ namespace TORTERIO.HMapSkNET
                     pRadRotPnt_Dist = Math.Sqrt(Math.Pow(pRadRotPnt.X, 2) + Math.Pow(pRadRotPnt.Y, 2));
                     pRadRotPnt_Ang = (Math.PI / 2.0) - Math.Atan2(pRadRotPnt.X, pRadRotPnt.Y);
                 }
-                double[] ptAufp;
                 // This is where the image centre lands after turning by LW. Shifting by its
                 // negative below keeps the wheel centre in place instead of letting it swing
                 // around the image corner.
-                ptAufp = getPolarPoint(new double[2], pRadRotPnt_Dist, pRadRotPnt_Ang + LW);
+                double[] ptAufp = getPolarPoint(new double[2], pRadRotPnt_Dist, pRadRotPnt_Ang + LW);
 
                 // Left wheel, hub at the left edge of the axle picture.
                 e.Graphics.TranslateTransform((int)Math.Round(-ptAufp[0] + PIC_Achse.Location.X), (int)Math.Round(pRadImgSize.Height / 2.0 - ptAufp[1] + PIC_Achse.Location.Y));
@@ -273,13 +272,11 @@ namespace TORTERIO.HMapSkNET
             }
             catch
             {
-                ;
             }
         }
 
         private void TXT_LenkWinkel_TextChanged(object sender, EventArgs e)
         {
-            ;
         }
         private void UC_HMapSKLenkWinkelSteuerung_Resize(object sender, EventArgs e)
         {
