@@ -36,7 +36,6 @@ namespace TORTERIO.HMapSkNET
         [global::System.Diagnostics.DebuggerStepThrough()]
         private void InitializeComponent()
         {
-            var resources = new global::System.ComponentModel.ComponentResourceManager(typeof(UC_HMapSKLenkWinkelSteuerung));
             this.PIC_Achse = new global::System.Windows.Forms.PictureBox();
             this.TXT_LenkWinkel = new global::System.Windows.Forms.TextBox();
             this.L_FontVorlage = new global::System.Windows.Forms.Label();
@@ -45,7 +44,7 @@ namespace TORTERIO.HMapSkNET
             // 
             // PIC_Achse
             // 
-            this.PIC_Achse.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
+            this.PIC_Achse.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.PIC_Achse.BackColor = global::System.Drawing.Color.Red;
             this.PIC_Achse.Location = new global::System.Drawing.Point(20, 18);
             this.PIC_Achse.Name = "PIC_Achse";
@@ -57,8 +56,8 @@ namespace TORTERIO.HMapSkNET
             // 
             // TXT_LenkWinkel
             // 
-            this.TXT_LenkWinkel.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
-            this.TXT_LenkWinkel.Font = new global::System.Drawing.Font("Tahoma", 8.25f, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TXT_LenkWinkel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            this.TXT_LenkWinkel.Font = new global::System.Drawing.Font("Tahoma", 8.25f, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, 0);
             this.TXT_LenkWinkel.BorderStyle = global::System.Windows.Forms.BorderStyle.FixedSingle;
             this.TXT_LenkWinkel.Enabled = false;
             this.TXT_LenkWinkel.Location = new global::System.Drawing.Point(60, 1);
