@@ -104,17 +104,14 @@ namespace TORTERIO.HMapSkNET
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                global::System.EventHandler handler = TXT_LenkWinkel_TextChanged;
-                global::System.Windows.Forms.TextBox temp = _TXT_LenkWinkel;
-                if (temp != null)
+                if (_TXT_LenkWinkel != null)
                 {
-                    temp.TextChanged -= handler;
+                    _TXT_LenkWinkel.TextChanged -= TXT_LenkWinkel_TextChanged;
                 }
                 _TXT_LenkWinkel = value;
-                temp = _TXT_LenkWinkel;
-                if (temp != null)
+                if (_TXT_LenkWinkel != null)
                 {
-                    temp.TextChanged += handler;
+                    _TXT_LenkWinkel.TextChanged += TXT_LenkWinkel_TextChanged;
                 }
             }
         }
